@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class PanelOptionsMain : Panel
+{
+	//Kliknieto Wstecz
+    public override void Back()
+    {
+        Home();
+    }
+}

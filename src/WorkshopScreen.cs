@@ -1,0 +1,9 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Has no members; attaching it adds no behaviour.
+/// </summary>
+public class WorkshopScreen : MonoBehaviour
+{
+}
