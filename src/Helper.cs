@@ -19,14 +19,17 @@ public class Helper
 		int sec = (int)timeInSeconds;
 		float hun = (timeInSeconds - sec) * 100;
 		string hundredth = string.Empty;
-		if (hun >= 10)
+		// F0 rounds, so 0.996 gives a hun of 99.6, which would print as "100": it carries into the
+		// seconds. A hun of 9.7 prints as "10" and so takes no leading zero.
+		if (hun >= 99.5f)
+		{
+			sec++;
+			hun = 0;
+		}
+		if (hun >= 9.5f)
 			hundredth = string.Format ("{0:F0}", hun);
 		else
 			hundredth = string.Format ("0{0:F0}", hun);
-		// F0 rounds, so 0.996 gives a hun of 99.6, which prints as "100". Three digits collapse to
-		// "00" without carrying into the seconds.
-		if (hundredth.Length > 2)
-			hundredth = "00";
 		return (sec >= 10 ? sec.ToString () : "0" + sec.ToString ()) + ":" + hundredth;
 	}
 

@@ -9,8 +9,6 @@ public class LocalizationFrench : Localization
 		// range.
 		mText = new string[72];
 
-		mText = new string[72];
-
 		// Index 0 stays null here as in the other tables.
 		mText [1] = "Chargement...";
 
@@ -42,9 +40,10 @@ public class LocalizationFrench : Localization
 		mText [18] = "Age...";
 		mText [19] = "Précises tes données";
 
-		// Indices 20 and 21 are not assigned in this table, so Get on them returns null while
-		// French is active. Text 22 begins the damage explanations, whose positions must match
-		// English.
+		// Indices 20 and 21 are confirmation dialog questions. Text 22 begins the damage
+		// explanations, whose positions must match English.
+		mText [20] = "Veux-tu annuler cette réparation ?";
+		mText [21] = "Es-tu sûr de vouloir quitter le jeu ?";
 		mText [22]= "De la rouille est bien visible sur le ressort de l'amortisseur.";
 		mText [23] = "L'amortisseur est usé, sur sa structure on voit bien des traces de corrosion et/ou d'autres dommages visibles.";
 		mText [24] = "La tige de l'amortisseur est endommagée (déformée ou rayée) à cause de coups ou d'un montage incorrect (causé par l'utilisation de pinces pour bloquer la tige au moment de serrer les écrous). Les défauts de la tige peuvent endommager le joint d'étanchéité de l'amortisseur ce qui conduit à une fuite d’huile et à la diminution de son efficacité : l’amortisseur est hors d’usage";
