@@ -321,7 +321,7 @@ namespace Example
 			foreach (Renderer renderer in Array.FindAll(new[] { go.GetComponent<Renderer>() }, r => r != null))
 			{
 				foreach (Material material in renderer.sharedMaterials)
-					Console.WriteLine("  Renderer: " + material.shader.name + " " + material.color);
+					Console.WriteLine("  Renderer: " + material.shader.name + " " + material.color + (material.mainTexture != null ? " " + material.mainTexture.name : string.Empty));
 			}
 			AudioSource audio = go.GetComponent<AudioSource>();
 			if (audio != null)
