@@ -109,6 +109,22 @@ sealed class Game : IDisposable
 		get { lock (mErrors) return mErrors.ToString(); }
 	}
 
+	/// <summary>
+	/// The lines on standard error once there are at least that many (it is read apart from the
+	/// output, so it may lag behind), or after ten seconds.
+	/// </summary>
+	public string[] ErrorLines(int count)
+	{
+		string[] lines = new string[0];
+		for (int i = 0; i < 100 && lines.Length < count; i++)
+		{
+			lines = Errors.Split('\n', StringSplitOptions.RemoveEmptyEntries);
+			if (lines.Length < count)
+				System.Threading.Thread.Sleep(100);
+		}
+		return lines;
+	}
+
 	public void Dispose()
 	{
 		if (!mProcess.HasExited)

@@ -58,6 +58,16 @@ public class RuleTests
 	}
 
 	[Fact]
+	public void CancellingDuringTheTutorialStartsItAgain()
+	{
+		using Game game = new Game();
+		game.Send(JobTests.mTutorial.Take(5).ToArray());
+		Assert.DoesNotContain("PanelTutorial", game.Send("tap Canvas/PanelRightSingle/ButtonCancel", "tap Canvas/PanelQuestion/ButtonYes", "wait 0.5", "screen"));
+		LocalizationEnglish.Prepare();
+		Assert.Contains("Canvas/PanelTutorial/Info: " + Localization.Get(TranslateState.TutorialNorrotoWelcome), game.Send("wait 1", "screen"));
+	}
+
+	[Fact]
 	public void DetachNamesTheFirstPartThatIsFreeToComeOff()
 	{
 		using Game game = new Game(Game.SaveData());
@@ -98,12 +108,11 @@ public class RuleTests
 		using Game game = new Game(Game.SaveData(name: "Ann", email: "ann@example.com", country: "Italy"), proxy: server?.mProxy);
 		game.Repair();
 		game.Send("tap Canvas/PanelEnd/ButtonAccept", "wait 1");
-		string error = game.Errors.Trim();
-		Assert.Single(error.Split('\n'));
+		string error = Assert.Single(game.ErrorLines(1));
 		Assert.Contains(serverUp ? "error: missing age" : "refused", error);
 		game.Send("wait 58");
-		Assert.Single(game.Errors.Trim().Split('\n'));
+		Assert.Single(game.ErrorLines(1));
 		game.Send("wait 2");
-		Assert.Equal(new[] { error, error }, game.Errors.Trim().Split('\n'));
+		Assert.Equal(new[] { error, error }, game.ErrorLines(2));
 	}
 }

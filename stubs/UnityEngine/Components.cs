@@ -140,8 +140,6 @@ namespace UnityEngine
 						{
 							nearest = distance;
 							hitInfo.collider = collider;
-							hitInfo.distance = distance;
-							hitInfo.point = ray.origin + ray.direction * distance;
 						}
 					}
 				}
@@ -249,7 +247,6 @@ namespace UnityEngine
 		public Material[] sharedMaterials
 		{
 			get { return (Material[])mMaterials.Clone(); }
-			set { mMaterials = (Material[])value.Clone(); }
 		}
 
 		public Material material
@@ -298,11 +295,11 @@ namespace UnityEngine
 
 	public class ParticleSystem : Component
 	{
-		public bool isPlaying { get; private set; } = true;
-
+		/// <summary>
+		/// Nothing is emitted here, so there is nothing to end.
+		/// </summary>
 		public void Stop()
 		{
-			isPlaying = false;
 		}
 	}
 

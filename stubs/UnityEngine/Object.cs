@@ -80,11 +80,6 @@ namespace UnityEngine
 		{
 			return base.GetHashCode();
 		}
-
-		public override string ToString()
-		{
-			return name;
-		}
 	}
 
 	public sealed class GameObject : Object
@@ -96,10 +91,6 @@ namespace UnityEngine
 		Transform mTransform;
 
 		public string tag = "Untagged";
-
-		public GameObject() : this("New Game Object")
-		{
-		}
 
 		/// <summary>
 		/// A new root object of the scene; listing RectTransform among the components gives it a

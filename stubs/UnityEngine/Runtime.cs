@@ -143,11 +143,6 @@ namespace UnityEngine
 		{
 			mLevel = index;
 		}
-
-		public static int GetQualityLevel()
-		{
-			return mLevel;
-		}
 	}
 
 	public static class Debug

@@ -18,7 +18,6 @@ namespace UnityEngine
 		public Transform parent
 		{
 			get { return mParent; }
-			set { SetParent(value, true); }
 		}
 
 		public Transform root
