@@ -1,3 +1,5 @@
+// Stands in for the Unity player: the frame loop, 1/60 s a frame, and the player's touches and keys,
+// given as typed commands.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
