@@ -56,6 +56,7 @@ namespace Example
 					case "tap": Tap(words.Length > 1 ? words[1] : null); break;
 					case "drag": Drag(Find(words[1]), Find(words[2]), words.Length > 3 ? Number(words[3]) : 0f); break;
 					case "spin": Spin(Find(words[1]), Number(words[2]), words[3] == "cw"); break;
+					case "pinch": Pinch(Number(words[1])); break;
 					case "type": Find(words[1]).GetComponent<InputField>().text = line.Trim().Substring(line.Trim().IndexOf(words[1]) + words[1].Length).Trim(); break;
 					case "slide": Find(words[1]).GetComponent<Slider>().value = Number(words[2]); break;
 					case "key": Touch(null, false, (KeyCode)Enum.Parse(typeof(KeyCode), words[1])); break;
@@ -111,8 +112,12 @@ namespace Example
 		/// </summary>
 		void Frame(Vector2? position, Vector2 delta, TouchPhase phase, bool overUI)
 		{
-			EventSystem.current.SetPointerOverGameObject(0, position.HasValue && overUI);
-			UnityEngine.Touch[] touches = position.HasValue ? new[] { new UnityEngine.Touch { fingerId = 0, position = position.Value, deltaPosition = delta, phase = phase } } : new UnityEngine.Touch[0];
+			Frame(position.HasValue ? new[] { new UnityEngine.Touch { fingerId = 0, position = position.Value, deltaPosition = delta, phase = phase } } : new UnityEngine.Touch[0], overUI);
+		}
+
+		void Frame(UnityEngine.Touch[] touches, bool overUI)
+		{
+			EventSystem.current.SetPointerOverGameObject(0, touches.Length > 0 && overUI);
 			Input.SetFrame(touches, new KeyCode[0]);
 			Frames(1);
 			Input.SetFrame(new UnityEngine.Touch[0], new KeyCode[0]);
@@ -220,6 +225,24 @@ namespace Example
 				last = p;
 			}
 			Frame(last, Vector2.zero, TouchPhase.Ended, overUI);
+		}
+
+		/// <summary>
+		/// Two fingers down a quarter of the screen's width either side of its centre, their
+		/// distance growing by PIXELS (shrinking when negative) in ten frames, then both released.
+		/// </summary>
+		void Pinch(float pixels)
+		{
+			bool overUI = Blocked();
+			Vector2 center = new Vector2(Screen.width / 2f, Screen.height / 2f);
+			Vector2 step = new Vector2(pixels / 20f, 0f);
+			for (int i = 0; i <= 11; i++)
+			{
+				TouchPhase phase = i == 0 ? TouchPhase.Began : i == 11 ? TouchPhase.Ended : TouchPhase.Moved;
+				Vector2 half = new Vector2(Screen.width / 4f, 0f) + step * Math.Min(i, 10);
+				Vector2 delta = phase == TouchPhase.Moved ? step : Vector2.zero;
+				Frame(new[] { new UnityEngine.Touch { fingerId = 0, position = center - half, deltaPosition = delta * -1f, phase = phase }, new UnityEngine.Touch { fingerId = 1, position = center + half, deltaPosition = delta, phase = phase } }, overUI);
+			}
 		}
 
 		/// <summary>

@@ -203,7 +203,7 @@ namespace Example
 		/// </summary>
 		static void BuildRepairGame()
 		{
-			GameObject game = Make("Norroto_Minigra", null, new Vector3(0f, 0f, 50f));
+			GameObject game = Make("Norroto_Minigra", null, new Vector3(50f, 0f, 0f));
 			Make("CameraPivot", game.transform, new Vector3(0f, 0f, -2f));
 			GameObject body = Make("Body", game.transform);
 			string[] parts = { "CM_K_Kolo", "CM_K_LacznikStabilizatoraPrzod", "CM_K_CzapkaAmortyzatoraA", "CM_K_SprezynaPrzod", "CM_K_Oslona", "CM_K_AmortyzatorPrzodA" };

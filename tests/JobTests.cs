@@ -150,6 +150,18 @@ public class JobTests
 		Assert.Contains("active True", game.Send("show Canvas/PanelLeft/ButtonRemove"));
 		game.Send("drag Canvas/TextDown Canvas/PanelTop/ButtonOptions");
 		Assert.DoesNotContain("rotation (0.00, 0.00, 0.00)", game.Send("show Norroto_Minigra"));
+		// 0.01 nearer a pixel of spread, between the clamps 0.5 and 3.
+		Assert.Equal(2.0, CameraDistance(game), 2);
+		game.Send("pinch 60");
+		Assert.Equal(1.4, CameraDistance(game), 2);
+		game.Send("pinch -60");
+		Assert.Equal(2.0, CameraDistance(game), 2);
+	}
+
+	static double CameraDistance(Game game)
+	{
+		double[][] positions = Regex.Matches(game.Send("show Camera", "show Norroto_Minigra"), @"position \(([-\d.]+), ([-\d.]+), ([-\d.]+)\)").Select(m => new[] { double.Parse(m.Groups[1].Value), double.Parse(m.Groups[2].Value), double.Parse(m.Groups[3].Value) }).ToArray();
+		return Math.Sqrt(positions[0].Zip(positions[1], (a, b) => (a - b) * (a - b)).Sum());
 	}
 
 	[Fact]

@@ -14,7 +14,7 @@ namespace UnityEngine
 		OSXPlayer = 1,
 		WindowsPlayer = 2,
 		WindowsEditor = 7,
-		LinuxPlayer = 13
+		Android = 11
 	}
 
 	public enum SystemLanguage
@@ -59,10 +59,11 @@ namespace UnityEngine
 	public static class Application
 	{
 		/// <summary>
-		/// A desktop player build, not the editor, so touch input is read.
+		/// A mobile player build, the phone the touch-screen game runs on, so touch input is read
+		/// and a pinch is scaled as pixels.
 		/// </summary>
-		public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
-		public static bool isMobilePlatform { get { return false; } }
+		public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
+		public static bool isMobilePlatform { get { return true; } }
 		public static int targetFrameRate { get; set; }
 
 		/// <summary>
