@@ -220,7 +220,7 @@ public class DataGroup
 		mName = group[0];
 		for (int i1 = 1; i1 < group.Length; i1++)
 		{
-			string[] data = group[i1].Split(new char[] { ':' }, System.StringSplitOptions.RemoveEmptyEntries);
+			string[] data = group[i1].Split(new char[] { ':' }, System.StringSplitOptions.None);
 			if (data.Length > 0)
 			{
 				mItems.Add(new DataItem(data));

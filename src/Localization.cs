@@ -65,6 +65,8 @@ public class Localization
 			LocalizationSpanish.Prepare ();
 			break;
 		case SystemLanguage.Chinese:
+		case SystemLanguage.ChineseSimplified:
+		case SystemLanguage.ChineseTraditional:
 			LocalizationChinese.Prepare ();
 			break;
 

@@ -31,7 +31,7 @@ public class LocalizationPolish : Localization {
         mText[9] = "Wcześniej zamontuj ";
         mText[10] = "Wcześniej zdemontuj ";
         mText[11] = "Wybrano niewłaściwą część!";
-        mText[12] = "Twój wynik to:";
+        mText[12] = "Twój wynik to: ";
         mText[13] = "Dotknij gdziekolwiek, aby kontynuować";
         // The trailing space keeps a value appended after the colon apart from it.
         mText[14] = "Najlepszy wynik: ";

@@ -47,7 +47,7 @@ public class PanelPlayerData : Panel
         mTitle.text = Localization.Get(TranslateState.PlayerData);
         mName.transform.Find("Placeholder").GetComponent<Text>().text = Localization.Get(TranslateState.Name);
         mEmail.transform.Find("Placeholder").GetComponent<Text>().text = Localization.Get(TranslateState.Email);
-        mCountryName.text = Localization.Get(TranslateState.Country);
+        mCountryPlaceholder.text = Localization.Get(TranslateState.Country);
         mAge.transform.Find("Placeholder").GetComponent<Text>().text = Localization.Get(TranslateState.Age);
 
         ShowSilent();

@@ -57,12 +57,12 @@ public class PanelReplace : Panel
     {
         mAnimator.SetBool("state", false);
 
-        // Entries go back to the pool here, but the list keeps its references, so the next Show
-        // sees a non-empty list and does not rebuild it.
+        // Entries go back to the pool here and the list is emptied, so the next Show rebuilds it.
         foreach (var o in mItems)
         {
             PoolManager.DestroyNorrotoItem(o.gameObject);
         }
+        mItems.Clear();
 
         Interface.BlockScreen(false, false);
     }

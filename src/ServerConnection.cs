@@ -41,7 +41,7 @@ public class ServerConnection : MonoBehaviour
         string age = WWW.EscapeURL(mAge);
         string time = WWW.EscapeURL(mTime);
 
-        string completeURL = string.Format("http://scores.example/game_scores/Index.php?name={0}&email={1}.pl&country={2}&age={3}&time={4}&key=YOUR_API_KEY", name, email, country, age, time);
+        string completeURL = string.Format("https://scores.example/game_scores/Index.php?name={0}&email={1}&country={2}&age={3}&time={4}&key=YOUR_API_KEY", name, email, country, age, time);
 
         WWW download = new WWW(completeURL);
 

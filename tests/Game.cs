@@ -28,7 +28,7 @@ sealed class Game : IDisposable
 	readonly StringBuilder mErrors = new StringBuilder();
 	public readonly string mFolder;
 
-	public Game(string folder = null, string lang = "C", string proxy = null)
+	public Game(string folder = null, string lang = "C", ScoreServerProcess server = null)
 	{
 		mFolder = folder ?? NewFolder();
 		ProcessStartInfo start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "example.dll"))
@@ -41,9 +41,11 @@ sealed class Game : IDisposable
 		};
 		start.Environment["PERSISTENT_DATA_PATH"] = mFolder;
 		start.Environment["LANG"] = lang;
-		foreach (string name in new[] { "LC_ALL", "LC_MESSAGES", "http_proxy", "NO_PROXY", "no_proxy", "ALL_PROXY", "all_proxy" })
+		foreach (string name in new[] { "LC_ALL", "LC_MESSAGES", "https_proxy", "NO_PROXY", "no_proxy", "ALL_PROXY", "all_proxy" })
 			start.Environment.Remove(name);
-		start.Environment["HTTP_PROXY"] = proxy ?? "http://127.0.0.1:9";
+		start.Environment["HTTPS_PROXY"] = server?.mProxy ?? "http://127.0.0.1:9";
+		if (server != null)
+			start.Environment["SSL_CERT_FILE"] = server.mCertificate;
 		mProcess = Process.Start(start);
 		mProcess.StandardInput.AutoFlush = true;
 		mProcess.OutputDataReceived += (s, e) => { if (e.Data == null) mLines.CompleteAdding(); else mLines.Add(e.Data); };
@@ -243,6 +245,7 @@ sealed class ScoreServerProcess : IDisposable
 	readonly Process mProcess;
 	public readonly string mFile = Path.Combine(Game.NewFolder(), "scores.txt");
 	public readonly string mProxy;
+	public readonly string mCertificate;
 
 	public ScoreServerProcess()
 	{
@@ -251,6 +254,7 @@ sealed class ScoreServerProcess : IDisposable
 		int port = ((IPEndPoint)probe.LocalEndpoint).Port;
 		probe.Stop();
 		mProxy = "http://127.0.0.1:" + port;
+		mCertificate = Path.Combine(Path.GetDirectoryName(mFile), "scores.example.pem");
 		mProcess = Process.Start(new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "ScoreServer.dll") + " " + port + " " + mFile) { RedirectStandardOutput = true });
 		Assert.StartsWith("Score server on", mProcess.StandardOutput.ReadLine());
 	}

@@ -99,11 +99,14 @@ public class JobTests
 
 	[Theory]
 	[InlineData("pl_PL.UTF-8")]
+	[InlineData("zh_CN.UTF-8")]
 	[InlineData("xx_XX.UTF-8")]
 	public void LanguageFollowsTheSystemOrFallsBackToEnglish(string lang)
 	{
 		if (lang.StartsWith("pl"))
 			LocalizationPolish.Prepare();
+		else if (lang.StartsWith("zh"))
+			LocalizationChinese.Prepare();
 		else
 			LocalizationEnglish.Prepare();
 		using Game game = new Game(Game.SaveData(), lang);
@@ -245,7 +248,7 @@ public class JobTests
 	public void ScoreGoesToTheServerAfterThePlayerDataForm()
 	{
 		using ScoreServerProcess server = new ScoreServerProcess();
-		using Game game = new Game(Game.SaveData(), proxy: server.mProxy);
+		using Game game = new Game(Game.SaveData(), server: server);
 		game.Repair();
 		string time = Regex.Match(game.Screen(), "Canvas/PanelEnd/Info/Time: (\\d+:\\d\\d)").Groups[1].Value;
 		Assert.Contains("Canvas/PanelPlayerData/ButtonAccept (disabled)", game.Send("tap Canvas/PanelEnd/ButtonAccept", "screen"));
@@ -258,7 +261,7 @@ public class JobTests
 		string output = game.Send("tap Canvas/PanelPlayerData/ButtonAccept", "wait 0.5");
 		Assert.Contains("Score saved", output);
 		string[] score = Assert.Single(server.Scores()).Split('\t');
-		Assert.Equal(new[] { "Bob", "bob@example.com.pl", "Poland", "33" }, score.Take(4));
+		Assert.Equal(new[] { "Bob", "bob@example.com", "Poland", "33" }, score.Take(4));
 		Assert.Equal(time, Helper.ToTimeHundredth(float.Parse(score[4], System.Globalization.CultureInfo.InvariantCulture)));
 	}
 

@@ -105,7 +105,7 @@ public class RuleTests
 	public void ScoreIsSentAgainSixtySecondsAfterAnError(bool serverUp)
 	{
 		using ScoreServerProcess server = serverUp ? new ScoreServerProcess() : null;
-		using Game game = new Game(Game.SaveData(name: "Ann", email: "ann@example.com", country: "Italy"), proxy: server?.mProxy);
+		using Game game = new Game(Game.SaveData(name: "Ann", email: "ann@example.com", country: "Italy"), server: server);
 		game.Repair();
 		game.Send("tap Canvas/PanelEnd/ButtonAccept", "wait 1");
 		string error = Assert.Single(game.ErrorLines(1));

@@ -1,12 +1,17 @@
 // Stand-in for the game's score server: listens on 127.0.0.1:PORT and serves
-// GET /game_scores/Index.php, also as a proxy receives it (the request line holding the whole URL).
+// GET /game_scores/Index.php, also as a proxy receives it (the request line holding the whole URL),
+// and over https through a proxy's CONNECT tunnel, with a certificate for scores.example that it
+// makes at start and writes beside the scores file, for the client to trust (SSL_CERT_FILE).
 // A request with name, email, country, age and time appends one line to the scores file; one that
 // lacks any of them gets an answer with "error". No key is checked, made or stored.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 
 namespace ScoreServer
@@ -22,18 +27,20 @@ namespace ScoreServer
 		{
 			int port = int.Parse(args[0]);
 			string file = Path.GetFullPath(args.Length > 1 ? args[1] : "scores.txt");
+			string pem = Path.Combine(Path.GetDirectoryName(file), "scores.example.pem");
+			X509Certificate2 certificate = MakeCertificate(pem);
 			TcpListener listener = new TcpListener(IPAddress.Loopback, port);
 			listener.Start();
-			Console.WriteLine("Score server on 127.0.0.1:" + port + ", scores in " + file);
+			Console.WriteLine("Score server on 127.0.0.1:" + port + ", scores in " + file + ", certificate in " + pem);
 			while (true)
 			{
 				using (TcpClient client = listener.AcceptTcpClient())
 				{
 					try
 					{
-						Serve(client.GetStream(), file);
+						Serve(client.GetStream(), file, certificate);
 					}
-					catch (IOException e)
+					catch (Exception e) when (e is IOException || e is System.Security.Authentication.AuthenticationException)
 					{
 						Console.WriteLine("connection lost: " + e.Message);
 					}
@@ -41,12 +48,40 @@ namespace ScoreServer
 			}
 		}
 
-		static void Serve(NetworkStream stream, string file)
+		/// <summary>
+		/// A self-signed certificate for the game's score host; its PEM goes to the given file.
+		/// </summary>
+		static X509Certificate2 MakeCertificate(string pem)
+		{
+			using (RSA key = RSA.Create(2048))
+			{
+				CertificateRequest request = new CertificateRequest("CN=scores.example", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+				SubjectAlternativeNameBuilder names = new SubjectAlternativeNameBuilder();
+				names.AddDnsName("scores.example");
+				request.CertificateExtensions.Add(names.Build());
+				X509Certificate2 certificate = request.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddYears(1));
+				File.WriteAllText(pem, certificate.ExportCertificatePem());
+				return certificate;
+			}
+		}
+
+		static void Serve(Stream stream, string file, X509Certificate2 certificate)
 		{
 			StreamReader reader = new StreamReader(stream, Encoding.ASCII);
 			string requestLine = reader.ReadLine() ?? string.Empty;
 			while (!string.IsNullOrEmpty(reader.ReadLine()))
 			{
+			}
+			if (requestLine.StartsWith("CONNECT "))
+			{
+				// The tunnel opens at once; the request then comes inside TLS.
+				stream.Write(Encoding.ASCII.GetBytes("HTTP/1.1 200 Connection established\r\n\r\n"));
+				using (SslStream tls = new SslStream(stream))
+				{
+					tls.AuthenticateAsServer(certificate);
+					Serve(tls, file, certificate);
+				}
+				return;
 			}
 			Console.WriteLine(requestLine);
 			int status = 200;

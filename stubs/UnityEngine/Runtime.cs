@@ -27,6 +27,8 @@ namespace UnityEngine
 		Polish = 27,
 		Russian = 30,
 		Spanish = 34,
+		ChineseSimplified = 40,
+		ChineseTraditional = 41,
 		Unknown = 42
 	}
 
@@ -68,6 +70,8 @@ namespace UnityEngine
 
 		/// <summary>
 		/// From the operating system's language (LC_ALL, LC_MESSAGES or LANG, as "pl_PL.UTF-8").
+		/// Chinese comes as simplified or, for Taiwan, Hong Kong and Macau, traditional, as a phone
+		/// reports it.
 		/// </summary>
 		public static SystemLanguage systemLanguage
 		{
@@ -78,9 +82,10 @@ namespace UnityEngine
 					locale = Environment.GetEnvironmentVariable("LC_MESSAGES");
 				if (string.IsNullOrEmpty(locale))
 					locale = Environment.GetEnvironmentVariable("LANG") ?? string.Empty;
-				switch (locale.Split('_', '.', '-')[0].ToLowerInvariant())
+				string[] parts = locale.Split('_', '.', '-');
+				switch (parts[0].ToLowerInvariant())
 				{
-					case "zh": return SystemLanguage.Chinese;
+					case "zh": return parts.Length > 1 && (parts[1] == "TW" || parts[1] == "HK" || parts[1] == "MO") ? SystemLanguage.ChineseTraditional : SystemLanguage.ChineseSimplified;
 					case "en": return SystemLanguage.English;
 					case "fr": return SystemLanguage.French;
 					case "de": return SystemLanguage.German;
